@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BaseCharacterController : MonoBehaviour
+{
+    public int health;
+
+    public void GetDamage(int i)
+    { health -= i; }
+}
